@@ -25,7 +25,7 @@ namespace ZendaVik.Model
             // request leaves the array null, and the next call tries again.
             if(eventi == null)
             {
-                var url = "https://graph.facebook.com/zendavik/events?access_token=YOUR_FACEBOOK_ACCESS_TOKEN";
+                var url = "zendavik/events?access_token=YOUR_FACEBOOK_ACCESS_TOKEN";
                 var resp = await http.GetJsonAsync<EventResponse>(url);
                 eventi = resp.data;
             }
