@@ -15,7 +15,7 @@ namespace Microsoft.AspNetCore.Blazor.Routing
 {
     public class Router : ComponentBase, IDisposable
     {
-        private (Type Page, string[] Segments)[] routes;
+        private (Type Page, string[] Template)[] routes;
 
         [Parameter] public Assembly AppAssembly { get; set; }
 
